@@ -584,7 +584,7 @@ namespace Starter2k18
             }
 
             lDebugFrm.Add("CreerDossierLogs();\r\n");
-            string dossierLog = Path.Combine(Application.StartupPath, "\\Logs\\");
+            string dossierLog = Path.Combine(Application.StartupPath, "Logs");
             if (Directory.Exists(dossierLog) == false)
             {
                 DirectoryInfo logfolder = Directory.CreateDirectory(dossierLog);

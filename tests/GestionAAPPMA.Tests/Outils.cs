@@ -22,7 +22,8 @@ namespace GestionAAPPMA.Tests
         public static object Appeler(object Objet, string Methode, params object[] Parametres)
         {
             Type Type = Objet as Type ?? Objet.GetType();
-            MethodInfo Info = Type.GetMethod(Methode, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo Info = Type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .Single(m => m.Name == Methode && m.GetParameters().Length == Parametres.Length);
             try
             {
                 return Info.Invoke(Objet is Type ? null : Objet, Parametres);
@@ -106,8 +107,13 @@ namespace GestionAAPPMA.Tests
         /// </summary>
         public static string InstallerDans(string Dossier)
         {
-            foreach (string Fichier in new[] { "GestionAAPPMA.exe", "HtmlAgilityPack.dll", "ICSharpCode.SharpZipLib.dll" })
+            foreach (string Fichier in new[] { "GestionAAPPMA.exe", "Starter2k18.exe" })
+            {
                 File.Copy(Path.Combine(DossierTests, Fichier), Path.Combine(Dossier, Fichier), true);
+                File.Copy(Path.Combine(DossierTests, Fichier + ".config"), Path.Combine(Dossier, Fichier + ".config"), true);
+            }
+            foreach (string Bibliotheque in new[] { "HtmlAgilityPack", "ICSharpCode.SharpZipLib", "System.Buffers", "System.Memory", "System.Numerics.Vectors", "System.Runtime.CompilerServices.Unsafe", "System.Threading.Tasks.Extensions" })
+                File.Copy(Path.Combine(DossierTests, Bibliotheque + ".dll"), Path.Combine(Dossier, Bibliotheque + ".dll"), true);
             return Dossier;
         }
 
