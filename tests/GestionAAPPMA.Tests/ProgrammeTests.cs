@@ -62,8 +62,10 @@ namespace GestionAAPPMA.Tests
                     Assert.True(Processus.WaitForExit(60000));
                     Assert.Equal(999 & 0xFF, Processus.ExitCode);
                 }
-                string Rapport = Directory.GetFiles(Path.Combine(Dossier, "Logs"), "GestionAAPPMA_0-1-0-2458_*.log").Single();
-                Assert.StartsWith("GestionAAPPMA à planté.", File.ReadAllText(Rapport));
+                // Le rapport de secours peut suivre dans la seconde d'après
+                string[] Rapports = Directory.GetFiles(Path.Combine(Dossier, "Logs"), "GestionAAPPMA_0-1-0-2458_*.log");
+                Assert.NotEmpty(Rapports);
+                Assert.All(Rapports, Rapport => Assert.StartsWith("GestionAAPPMA à planté.", File.ReadAllText(Rapport)));
             }
             finally
             {
