@@ -26,18 +26,19 @@ namespace Starter2k18
             if (arguments != null) drapeaux |= HasArguments;
             if (iconPath != null) drapeaux |= HasIconLocation;
 
+            FileInfo cible = new FileInfo(targetPath);
             using (BinaryWriter lnk = new BinaryWriter(File.Create(lnkFileName)))
             {
                 // En-tête (76 octets)
                 lnk.Write(0x4C);
                 lnk.Write(ClsidShellLink.ToByteArray());
                 lnk.Write(drapeaux);
-                lnk.Write(File.Exists(targetPath) ? (int)FileAttributes.Archive : 0);
-                long date = File.Exists(targetPath) ? File.GetLastWriteTimeUtc(targetPath).ToFileTimeUtc() : 0;
+                lnk.Write(cible.Exists ? (int)FileAttributes.Archive : 0);
+                long date = cible.Exists ? cible.LastWriteTimeUtc.ToFileTimeUtc() : 0;
                 lnk.Write(date);
                 lnk.Write(date);
                 lnk.Write(date);
-                lnk.Write(File.Exists(targetPath) ? (int)new FileInfo(targetPath).Length : 0);
+                lnk.Write(cible.Exists ? (int)cible.Length : 0);
                 lnk.Write(0);               // IconIndex
                 lnk.Write(1);               // SW_SHOWNORMAL
                 lnk.Write(ToucheRaccourci(hotkey));

@@ -91,6 +91,9 @@ namespace GestionAAPPMA
 
         #region Pages et historique
 
+        // Les panneaux des pages, tous posés sur la même zone
+        private Panel[] PanneauxPages => new[] { Pnl_Accueil, Pnl_Ventes, Pnl_Facebook, Pnl_Google, Pnl_Recherches };
+
         /// <summary>
         /// Affiche le panneau de la page. Mode 0 : la page est ajoutée à l'historique (sauf si elle est déjà affichée) ;
         /// autre valeur : la page vient de l'historique (Précédent / Suivant) et n'y est pas ajoutée.
@@ -117,7 +120,7 @@ namespace GestionAAPPMA
                     break;
             }
 
-            foreach (Panel Panneau in new[] { Pnl_Accueil, Pnl_Ventes, Pnl_Facebook, Pnl_Google, Pnl_Recherches })
+            foreach (Panel Panneau in PanneauxPages)
             {
                 Panneau.Visible = Panneau == PanneauAffiche;
             }
@@ -196,7 +199,7 @@ namespace GestionAAPPMA
             }
             lbl_Fenetre_Fermer.SetBounds(Contenu.Right - 59, HautBarre, 59, HauteurBarre);
 
-            foreach (Panel Panneau in new[] { Pnl_Accueil, Pnl_Ventes, Pnl_Facebook, Pnl_Google, Pnl_Recherches })
+            foreach (Panel Panneau in PanneauxPages)
             {
                 Panneau.Bounds = Contenu;
             }
@@ -223,6 +226,10 @@ namespace GestionAAPPMA
         /// </summary>
         private void ObtenirStatsVentesCartes(bool Forcer)
         {
+            // "-1" et "-2" : réponses de NettoyerPageStats quand la page n'a pas pu être lue
+            bool PageLue(string Page) => Page != "-1" && Page != "-2";
+            int? LireNombre(HtmlNode Cellule) => int.TryParse(Regex.Replace(HtmlEntity.DeEntitize(Cellule.InnerText), @"\s", ""), out int Nombre) ? Nombre : (int?)null;
+
             string PageStats;
             try
             {
@@ -236,13 +243,13 @@ namespace GestionAAPPMA
                     if (Forcer || VerifierSiDerniereConnexionObsolete())
                     {
                         PageStats = NettoyerPageStats(UrlVentesAnnuelles);
-                        if (PageStats != "-1" && PageStats != "-2")
+                        if (PageLue(PageStats))
                         {
                             Directory.CreateDirectory(DossierTemporaire);
                             File.WriteAllText(FichierStatAnn, PageStats);
                         }
                     }
-                    if (PageStats != "-1" && PageStats != "-2")
+                    if (PageLue(PageStats))
                     {
                         PageStats = File.ReadAllText(FichierStatAnn);
                     }
@@ -254,7 +261,7 @@ namespace GestionAAPPMA
                 PageStats = "-2";
             }
 
-            if (PageStats == "-1" || PageStats == "-2")
+            if (!PageLue(PageStats))
             {
                 MessageBox.Show("Les statistiques de ventes n'ont pas pu être lues.", "Statistiques Ventes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -273,10 +280,10 @@ namespace GestionAAPPMA
                     if (Cellules == null || Cellules.Count < 3 || lCartes.Count == 6)
                         continue;
                     string Produit = HtmlEntity.DeEntitize(Cellules[0].InnerText).Trim();
-                    if (int.TryParse(Regex.Replace(HtmlEntity.DeEntitize(Cellules[1].InnerText), @"\s", ""), out int Ventes2018)
-                        && int.TryParse(Regex.Replace(HtmlEntity.DeEntitize(Cellules[2].InnerText), @"\s", ""), out int Ventes2019))
+                    int? Ventes2018 = LireNombre(Cellules[1]), Ventes2019 = LireNombre(Cellules[2]);
+                    if (Ventes2018.HasValue && Ventes2019.HasValue)
                     {
-                        lCartes.Add(new Cartes(Produit, Ventes2018, Ventes2019, ObtenirPrixCartes(Produit, 2018), ObtenirPrixCartes(Produit, 2019)));
+                        lCartes.Add(new Cartes(Produit, Ventes2018.Value, Ventes2019.Value, ObtenirPrixCartes(Produit, 2018), ObtenirPrixCartes(Produit, 2019)));
                     }
                 }
             }
