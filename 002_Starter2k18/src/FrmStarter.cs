@@ -134,25 +134,37 @@ namespace Starter2k18
         /// </summary>
         /// <param name="gzArchiveName">Archive à dezipper</param>
         /// <param name="destFolder">Dossier de décompression</param>
-        public void ExtractTGZ(String gzArchiveName, String destFolder)
+        /// <returns>false si l'archive n'a pas pu être décompressée (message dans stringErreur)</returns>
+        public bool ExtractTGZ(String gzArchiveName, String destFolder)
         {
             lDebugFrm.Add("ExtractTGZ(" + gzArchiveName + "," + destFolder + ");");
             try
             {
-                Stream inStream = File.OpenRead(gzArchiveName);
-                Stream gzipStream = new GZipInputStream(inStream);
-
-                TarArchive tarArchive = TarArchive.CreateInputTarArchive(gzipStream);
-                tarArchive.ExtractContents(destFolder);
-                tarArchive.Close();
-
-                gzipStream.Close();
-                inStream.Close();
+                using (Stream inStream = File.OpenRead(gzArchiveName))
+                using (Stream gzipStream = new GZipInputStream(inStream))
+                {
+                    TarArchive tarArchive = TarArchive.CreateInputTarArchive(gzipStream);
+                    tarArchive.ExtractContents(destFolder);
+                    tarArchive.Close();
+                }
+                return true;
             }
             catch (Exception exc)
             {
                 lDebugFrm.Add("ExtractTGZ // " + exc.Message.ToString());
+                stringErreur = exc.Message;
+                return false;
             }
+        }
+
+        /// <summary>
+        /// Clé de comparaison d'un numéro de version : chaque nombre est complété de zéros à gauche,
+        /// ainsi l'ordre du texte suit celui des nombres (1.10.0 après 1.9.0)
+        /// </summary>
+        /// <param name="version">Numéro de version ou nom de fichier qui le contient</param>
+        private static string CleVersion(string version)
+        {
+            return Regex.Replace(version ?? string.Empty, @"\d+", nombre => nombre.Value.PadLeft(20, '0'));
         }
 
         /// <summary>
@@ -246,7 +258,8 @@ namespace Starter2k18
         /// <summary>
         /// Procédure de lancement des patchs
         /// </summary>
-        private void AppliquerLesPatchs()
+        /// <returns>false si un patch n'a pas pu être appliqué (message dans stringErreur)</returns>
+        private bool AppliquerLesPatchs()
         {
             lDebugFrm.Add("AppliquerLesPatchs();\r\n\r\n");
 
@@ -262,6 +275,7 @@ namespace Starter2k18
             string _sSommeMD5Patch = string.Empty;
             string _sSommeMD5Original = string.Empty;
             String fBackup = string.Empty;
+            bool bPatchsAppliques = true;
 
             //Enumère les fichiers du dossier Patchs
             foreach (string _fichierTempo in Directory.GetFiles(dossierPatchs, "*!patch", SearchOption.TopDirectoryOnly))
@@ -279,8 +293,19 @@ namespace Starter2k18
                     fichierMisAJour = FolderNameDest + @"Patchs\" + resultLatin[0];
                     fichierDiff = _fichierTempo;
                     fichierMD5 = Path.GetDirectoryName(_fichierTempo) + @"\" + resultLatin[0] + "!" + resultLatin[1];
-                    _sSommeMD5Patch = File.ReadAllText(fichierMD5);
-                    _sSommeMD5Original = GetMD5HashFromFile(fichierOriginal);
+                    try
+                    {
+                        _sSommeMD5Patch = File.ReadAllText(fichierMD5);
+                        _sSommeMD5Original = GetMD5HashFromFile(fichierOriginal);
+                    }
+                    catch (Exception exc)
+                    {
+                        //Fichier installé ou empreinte absent : le patch ne peut pas être appliqué
+                        lDebugFrm.Add("err " + exc.Message.ToString());
+                        stringErreur = exc.Message;
+                        bPatchsAppliques = false;
+                        continue;
+                    }
 
                     lDebugFrm.Add("");
                     lDebugFrm.Add("Original:".PadRight(12) + fichierOriginal.PadRight(60) + @"     " + _sSommeMD5Original);
@@ -341,19 +366,23 @@ namespace Starter2k18
                         {
                             lDebugFrm.Add("err " + exc.Message.ToString());
                             lDebugFrm.Add("tra " + exc.StackTrace.ToString());
+                            stringErreur = exc.Message;
+                            bPatchsAppliques = false;
                         }
                         catch (Exception exc)
                         {
                             //Mise à jour du fichier .diff annulé suite à une erreur.
                             lDebugFrm.Add("err " + exc.Message.ToString());
                             lDebugFrm.Add("tra " + exc.StackTrace.ToString());
-
+                            stringErreur = exc.Message;
+                            bPatchsAppliques = false;
                         }
 
                     }
                 }
             }
             lDebugFrm.Add("inf AppliquerLesPatchs() : mise à jour terminée");
+            return bPatchsAppliques;
         }
 
 
@@ -481,6 +510,7 @@ namespace Starter2k18
             catch (Exception exc)
             {
                 stringErreur += exc.Message;
+                return false;
             }
             finally
             {
@@ -629,6 +659,7 @@ namespace Starter2k18
                         stringVersionEnLigne = streamReader.ReadToEnd();                        // On charge les données dans notre variable
                         streamReader.Close();                                                   // On ferme !
                         streamReader.Dispose();
+                        File.Delete(stringFichierTemporaire);
                         stringVersionEnLigne = stringVersionEnLigne.Trim();
                     }
                     else
@@ -641,7 +672,7 @@ namespace Starter2k18
 
                     if (stringVersionEnLigne != @"N.D.")
                     {
-                        if (String.Compare(stringVersionEnLigne, stringVersionInstallee, StringComparison.Ordinal) > 0)
+                        if (String.Compare(CleVersion(stringVersionEnLigne), CleVersion(stringVersionInstallee), StringComparison.Ordinal) > 0)
                         {
                             lDebugFrm.Add("->timer3");
                             timer3.Enabled = true;
@@ -690,14 +721,16 @@ namespace Starter2k18
             {
                 if (stringVersionEnLigne != "N.D.")
                 {
-                    if (String.Compare(stringVersionEnLigne, stringVersionInstallee, StringComparison.Ordinal) > 0
+                    if (String.Compare(CleVersion(stringVersionEnLigne), CleVersion(stringVersionInstallee), StringComparison.Ordinal) > 0
                         || stringVersionInstallee == null)
                     {
                         stringUrlComplete = stringUrlBase + @"patchs/patch_" + stringVersionInstallee + @"_" +
                                             stringVersionEnLigne + ".tgz";
-                        WebClient wc = new WebClient();
-                        lDebugFrm.Add("wc.DownloadFile();" + stringUrlComplete + " * " + Path.Combine(Application.StartupPath, "maj-" + ApplicationProjet + ".tgz"));
-                        wc.DownloadFile(stringUrlComplete, Path.Combine(Application.StartupPath, "maj-" + ApplicationProjet + @".tgz"));
+                        using (WebClient wc = new WebClient())
+                        {
+                            lDebugFrm.Add("wc.DownloadFile();" + stringUrlComplete + " * " + Path.Combine(Application.StartupPath, "maj-" + ApplicationProjet + ".tgz"));
+                            wc.DownloadFile(stringUrlComplete, Path.Combine(Application.StartupPath, "maj-" + ApplicationProjet + @".tgz"));
+                        }
                         timer5.Enabled = true;
                     }
                 }
@@ -705,45 +738,62 @@ namespace Starter2k18
             catch (WebException exc) when ((exc.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound)
             {
                 lDebugFrm.Add("wc.DownloadFile(); erreur 404");
-                stringUrlComplete = stringUrlBase + @"setup/";
-                WebClient _wc = new WebClient();
-
-                _wc.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
-                string s = _wc.DownloadString(stringUrlComplete);
-
-                Match m;
-                string hrefPattern = @"href\s*=\s*(?:[""'](?<1>[^""']*)[""']|(?<1>\S+))";
-                var _lst_Versions = new List<string>();
-
                 try
                 {
-                    m = Regex.Match(s, hrefPattern,
-                        RegexOptions.IgnoreCase | RegexOptions.Compiled,
-                        TimeSpan.FromSeconds(1));
-                    while (m.Success)
+                    stringUrlComplete = stringUrlBase + @"setup/";
+                    WebClient _wc = new WebClient();
+
+                    _wc.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
+                    string s = _wc.DownloadString(stringUrlComplete);
+                    _wc.Dispose();
+
+                    Match m;
+                    string hrefPattern = @"href\s*=\s*(?:[""'](?<1>[^""']*)[""']|(?<1>\S+))";
+                    var _lst_Versions = new List<string>();
+
+                    try
                     {
-                        if (m.Groups[1].ToString().EndsWith(".exe"))
+                        m = Regex.Match(s, hrefPattern,
+                            RegexOptions.IgnoreCase | RegexOptions.Compiled,
+                            TimeSpan.FromSeconds(1));
+                        while (m.Success)
                         {
-                            _lst_Versions.Add(stringUrlBase + @"../.." + m.Groups[1]);
+                            if (m.Groups[1].ToString().EndsWith(".exe"))
+                            {
+                                _lst_Versions.Add(stringUrlBase + @"../.." + m.Groups[1]);
+                            }
+                            m = m.NextMatch();
                         }
-                        m = m.NextMatch();
                     }
+                    catch (RegexMatchTimeoutException)
+                    {
+                        MessageBox.Show("The matching operation timed out.");
+                    }
+
+                    //Tri selon les numéros de version (0.1.0.10000 après 0.1.0.999)
+                    _lst_Versions.Sort((a, b) => String.Compare(CleVersion(a), CleVersion(b), StringComparison.Ordinal));
+                    if (_lst_Versions.Count == 0)
+                    {
+                        Erreur("Aucune installation de la mise à jour " + stringVersionEnLigne + " n'a été trouvée sur le serveur.");
+                        return;
+                    }
+                    string fN = (Path.GetTempFileName() + ".exe");
+                    WebClient _wl = new WebClient();
+                    lDebugFrm.Add("wc.DownloadFile _lst_Versions " + _lst_Versions[_lst_Versions.Count - 1] + " * " + fN);
+                    _wl.DownloadFile(_lst_Versions[_lst_Versions.Count - 1], fN);
+                    _wl.Dispose();
+
+                    TopMost = false;
+                    System.Windows.Forms.MessageBox.Show("Pour continuer, il est nécessaire d'installer la mise à jour " + stringVersionEnLigne, "Installation de la mise à jour", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Process.Start(fN);
+                    Close();
                 }
-                catch (RegexMatchTimeoutException)
+                catch (Exception excSetup)
                 {
-                    MessageBox.Show("The matching operation timed out.");
+                    //Page setup ou installateur inaccessible : même traitement que les autres erreurs
+                    lDebugFrm.Add("erreur " + excSetup.Message);
+                    Erreur(excSetup.Message);
                 }
-
-                _lst_Versions.Sort();
-                string fN = (Path.GetTempFileName() + ".exe");
-                WebClient _wl = new WebClient();
-                lDebugFrm.Add("wc.DownloadFile _lst_Versions " + _lst_Versions[_lst_Versions.Count - 1] + " * " + fN);
-                _wl.DownloadFile(_lst_Versions[_lst_Versions.Count - 1], fN);
-
-                TopMost = false;
-                System.Windows.Forms.MessageBox.Show("Pour continuer, il est nécessaire d'installer la mise à jour " + stringVersionEnLigne, "Installation de la mise à jour", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Process.Start(fN);
-                Close();
             }
             catch (Exception exc)
             {
@@ -768,7 +818,11 @@ namespace Starter2k18
                 lDebugFrm.Add("Directory.CreateDirectory(dossierPatchs) " + dossierPatchs);
             }
             lDebugFrm.Add("ExtractTGZ " + Application.StartupPath + "\\maj-" + ApplicationProjet + ".tgz * " + dossierPatchs);
-            ExtractTGZ(Application.StartupPath + "\\maj-" + ApplicationProjet + ".tgz", dossierPatchs);
+            if (ExtractTGZ(Application.StartupPath + "\\maj-" + ApplicationProjet + ".tgz", dossierPatchs) == false)
+            {
+                Erreur(stringErreur);
+                return;
+            }
 
             timer6.Enabled = true;
         }
@@ -783,7 +837,11 @@ namespace Starter2k18
             Lbl_Details.Text = @"Installation de la mise à jour...";
             Application.DoEvents();
 
-            AppliquerLesPatchs();
+            if (AppliquerLesPatchs() == false)
+            {
+                Erreur(stringErreur);
+                return;
+            }
 
             timer7.Enabled = true;
         }

@@ -29,7 +29,7 @@ namespace Starter2k18
 
         /// <summary>
         /// Writes one log file named like Logs\Product_1-0-0-0_yyyyMMdd_HHmmss.cmd.log. A second
-        /// call in the same second overwrites the first file, and the Logs folder must already
+        /// call in the same second is appended to the first file, and the Logs folder must already
         /// exist or the StreamWriter throws.
         /// </summary>
         public static void EnregistrerBogue(string sDetails)
@@ -47,7 +47,7 @@ namespace Starter2k18
             sFileName += d.Minute.ToString("00", CultureInfo.CreateSpecificCulture("fr-FR"));
             sFileName += d.Second.ToString("00", CultureInfo.CreateSpecificCulture("fr-FR"));
             sFileName += ".cmd.log";
-            using (StreamWriter outfile = new StreamWriter(sFileName))
+            using (StreamWriter outfile = new StreamWriter(sFileName, true))
             {
                 outfile.Write(sDetails);
             }
@@ -253,7 +253,7 @@ namespace Starter2k18
             // Utilisez la chaîne d'entrée pour calculer le hachage MD5.
             using (MD5 md5 = MD5.Create())
             {
-                byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+                byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
                 byte[] hashBytes = md5.ComputeHash(inputBytes);
 
                 // Convertissez le tableau d'octets en une chaîne hexadécimale

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Starter2k18.IO;
 using Xunit;
 using static GestionAAPPMA.Tests.Outils;
@@ -42,6 +43,30 @@ namespace GestionAAPPMA.Tests
             finally
             {
                 Directory.Delete(Dossier, true);
+            }
+        }
+
+        [Fact]
+        public void EnregistrerBogue_RapportPuisTraceDeSortieDansLaMemeSeconde_GardeLesDeux()
+        {
+            // Application.StartupPath est ici le dossier de l'hôte de test : seuls les fichiers du test y sont effacés
+            string Logs = Path.Combine(Application.StartupPath, "Logs");
+            bool Existait = Directory.Exists(Logs);
+            string[] Avant = Existait ? Directory.GetFiles(Logs) : new string[0];
+            Directory.CreateDirectory(Logs);
+            try
+            {
+                // Le gestionnaire d'erreur écrit son rapport, puis la sortie du processus écrit la trace
+                Appeler(Programme, "EnregistrerBogue", "Message : plantage");
+                Appeler(Programme, "OnProcessExit", null, EventArgs.Empty);
+                Assert.Contains("Message : plantage", string.Concat(Directory.GetFiles(Logs).Except(Avant).Select(File.ReadAllText)));
+            }
+            finally
+            {
+                foreach (string Fichier in Directory.GetFiles(Logs).Except(Avant))
+                    File.Delete(Fichier);
+                if (!Existait)
+                    Directory.Delete(Logs);
             }
         }
 

@@ -274,11 +274,12 @@ namespace GestionAAPPMA.Tests
             using (InstallationStarter Installation = new InstallationStarter())
             {
                 byte[] Installateur = File.ReadAllBytes(Installation.Fichier("GestionAAPPMA.exe"));
-                Installation.Publier("maj/GestionAAPPMA.ver", Encoding.ASCII.GetBytes("0.1.0.2460"));
+                // Numéros de longueurs différentes : 0.1.0.10000 est plus récente que 0.1.0.2458 et que 0.1.0.999
+                Installation.Publier("maj/GestionAAPPMA.ver", Encoding.ASCII.GetBytes("0.1.0.10000"));
                 Installation.Publier("setup/index.html", Encoding.ASCII.GetBytes(
-                    "<html><body><a href=\"/setup/Installation_0.1.0.2459.exe\">0.1.0.2459</a> <a href=\"/setup/Installation_0.1.0.2460.exe\">0.1.0.2460</a></body></html>"));
-                Installation.Publier("setup/Installation_0.1.0.2459.exe", new byte[] { 1 });
-                Installation.Publier("setup/Installation_0.1.0.2460.exe", Installateur);
+                    "<html><body><a href=\"/setup/Installation_0.1.0.999.exe\">0.1.0.999</a> <a href=\"/setup/Installation_0.1.0.10000.exe\">0.1.0.10000</a></body></html>"));
+                Installation.Publier("setup/Installation_0.1.0.999.exe", new byte[] { 1 });
+                Installation.Publier("setup/Installation_0.1.0.10000.exe", Installateur);
                 Installation.DemarrerServeur();
 
                 Installation.LancerStarter("verifmaj", new Dictionary<string, string> { { "Installation de la mise", "Return" } });
@@ -286,6 +287,28 @@ namespace GestionAAPPMA.Tests
                 Assert.Contains("erreur 404", Installation.Journal);
                 string Telecharge = Directory.GetFiles(Installation.Temporaire, "*.exe").Single();
                 Assert.Equal(Installateur, File.ReadAllBytes(Telecharge));
+            }
+        }
+
+        /// <summary>
+        /// Patch absent (404) et aucun installateur à télécharger : page sans lien vers un .exe, ou dossier setup absent.
+        /// </summary>
+        [Theory]
+        [InlineData("<html><body>Aucune installation</body></html>")]
+        [InlineData(null)]
+        public void MiseAJour_SansInstallateur_AnnulerLanceLaVersionInstallee(string PageSetup)
+        {
+            using (InstallationStarter Installation = new InstallationStarter())
+            {
+                Installation.Publier("maj/GestionAAPPMA.ver", Encoding.ASCII.GetBytes("0.1.0.2460"));
+                if (PageSetup != null)
+                    Installation.Publier("setup/index.html", Encoding.ASCII.GetBytes(PageSetup));
+                Installation.DemarrerServeur();
+
+                Installation.LancerStarter("verifmaj", new Dictionary<string, string> { { "Erreur pendant la mise", "Escape" } });
+
+                Assert.True(Installation.GestionLancee());
+                Assert.Contains("erreur 404", Installation.Journal);
             }
         }
 

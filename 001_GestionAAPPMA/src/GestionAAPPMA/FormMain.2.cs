@@ -269,7 +269,7 @@ namespace GestionAAPPMA
         private string EnregistrerCaptureEcran(Panel panneauAEnregistrer)
         {
             // Dans ce cas nous obtenons un nom de fichier temporaire utilisant une option assez robuste du système
-            string TempFileName = Path.GetTempFileName() + ".png";
+            string TempFileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
 
             // Creation d'une image vide aux marges de l'ecran
             Bitmap ImageEcrans = new Bitmap(1015, 498);
@@ -397,6 +397,7 @@ namespace GestionAAPPMA
             // any earlier container.
             ctl.Location = SaveLocation;
             ctl.Parent = this;
+            PartialBitmap.Dispose();
             FausseFenetre.Dispose();
             this.Cursor = Cursors.Default;
         }
@@ -447,7 +448,9 @@ namespace GestionAAPPMA
                 Height = Pnl_Accueil.Height
             };
             Fisher.ShowDialog();
-            frmFaussePanelEcranVersion.Hide();
+            Fisher.Dispose();
+            File.Delete(PdfTempFileName);
+            frmFaussePanelEcranVersion.Close();
             // remettre la page en place
             ChargerPage(PageEnCours, 0);
         }
