@@ -158,13 +158,15 @@ namespace Starter2k18
         }
 
         /// <summary>
-        /// Clé de comparaison d'un numéro de version : chaque nombre est complété de zéros à gauche,
-        /// ainsi l'ordre du texte suit celui des nombres (1.10.0 après 1.9.0)
+        /// Compare deux numéros de version nombre par nombre (1.10.0 après 1.9.0) : chaque nombre est
+        /// complété de zéros à gauche, puis les textes sont comparés
         /// </summary>
-        /// <param name="version">Numéro de version ou nom de fichier qui le contient</param>
-        private static string CleVersion(string version)
+        /// <param name="versionA">Numéro de version ou nom de fichier qui le contient</param>
+        /// <param name="versionB">Numéro de version ou nom de fichier qui le contient</param>
+        private static int ComparerVersions(string versionA, string versionB)
         {
-            return Regex.Replace(version ?? string.Empty, @"\d+", nombre => nombre.Value.PadLeft(20, '0'));
+            Func<string, string> cle = version => Regex.Replace(version ?? string.Empty, @"\d+", nombre => nombre.Value.PadLeft(20, '0'));
+            return String.Compare(cle(versionA), cle(versionB), StringComparison.Ordinal);
         }
 
         /// <summary>
@@ -672,7 +674,7 @@ namespace Starter2k18
 
                     if (stringVersionEnLigne != @"N.D.")
                     {
-                        if (String.Compare(CleVersion(stringVersionEnLigne), CleVersion(stringVersionInstallee), StringComparison.Ordinal) > 0)
+                        if (ComparerVersions(stringVersionEnLigne, stringVersionInstallee) > 0)
                         {
                             lDebugFrm.Add("->timer3");
                             timer3.Enabled = true;
@@ -721,7 +723,7 @@ namespace Starter2k18
             {
                 if (stringVersionEnLigne != "N.D.")
                 {
-                    if (String.Compare(CleVersion(stringVersionEnLigne), CleVersion(stringVersionInstallee), StringComparison.Ordinal) > 0
+                    if (ComparerVersions(stringVersionEnLigne, stringVersionInstallee) > 0
                         || stringVersionInstallee == null)
                     {
                         stringUrlComplete = stringUrlBase + @"patchs/patch_" + stringVersionInstallee + @"_" +
@@ -771,7 +773,7 @@ namespace Starter2k18
                     }
 
                     //Tri selon les numéros de version (0.1.0.10000 après 0.1.0.999)
-                    _lst_Versions.Sort((a, b) => String.Compare(CleVersion(a), CleVersion(b), StringComparison.Ordinal));
+                    _lst_Versions.Sort(ComparerVersions);
                     if (_lst_Versions.Count == 0)
                     {
                         Erreur("Aucune installation de la mise à jour " + stringVersionEnLigne + " n'a été trouvée sur le serveur.");
