@@ -362,6 +362,9 @@ namespace Starter2k18
                                 File.Delete(fichierMisAJour);
                                 File.Delete(fichierOriginal);
                                 File.Move(fBackup, fichierOriginal);
+                                //Le fichier patché n'a pas l'empreinte attendue : l'original est remis, la mise à jour a échoué
+                                stringErreur = "L'empreinte MD5 de " + resultLatin[0] + " ne correspond pas après le patch.";
+                                bPatchsAppliques = false;
                             }
                         }
                         catch (FileNotFoundException exc)

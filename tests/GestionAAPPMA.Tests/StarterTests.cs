@@ -198,40 +198,45 @@ namespace GestionAAPPMA.Tests
             }
         }
         /// <summary>
-        /// Publie la version 0.1.0.2459 : GestionAAPPMA.exe se patche ; le patch de HtmlAgilityPack.dll ne part pas
-        /// du fichier installé (MD5 différent) ; celui de ICSharpCode.SharpZipLib.dll annonce un MD5 faux pour son
-        /// résultat, et la copie de sauvegarde est remise en place.
+        /// Publie la version 0.1.0.2459 : une archive de patchs bsdiff (fichier!0.1.0.2458!0.1.0.2459!patch) avec les MD5
+        /// attendus avant (fichier!0.1.0.2458) et après (fichier!0.1.0.2459) le patch.
+        /// </summary>
+        static void PublierPatchs(InstallationStarter Installation, params (string Nom, byte[] Avant, byte[] Apres, string Md5Avant, string Md5Apres)[] Fichiers)
+        {
+            string Patchs = DossierTemporaireNeuf();
+            foreach (var (Nom, Avant, Apres, Md5Avant, Md5Apres) in Fichiers)
+            {
+                File.WriteAllBytes(Path.Combine(Patchs, "avant"), Avant);
+                File.WriteAllBytes(Path.Combine(Patchs, "apres"), Apres);
+                using (Process Bsdiff = Process.Start(new ProcessStartInfo("bsdiff", "avant apres \"" + Nom + "!0.1.0.2458!0.1.0.2459!patch\"") { UseShellExecute = false, WorkingDirectory = Patchs }))
+                    Bsdiff.WaitForExit();
+                File.WriteAllText(Path.Combine(Patchs, Nom + "!0.1.0.2458"), Md5Avant);
+                File.WriteAllText(Path.Combine(Patchs, Nom + "!0.1.0.2459"), Md5Apres);
+            }
+            File.Delete(Path.Combine(Patchs, "avant"));
+            File.Delete(Path.Combine(Patchs, "apres"));
+            using (Process Tar = Process.Start(new ProcessStartInfo("tar", "czf archive.tgz --exclude archive.tgz .") { UseShellExecute = false, WorkingDirectory = Patchs }))
+                Tar.WaitForExit();
+            Installation.Publier("maj/GestionAAPPMA.ver", Encoding.ASCII.GetBytes("0.1.0.2459\n"));
+            Installation.Publier("patchs/patch_0.1.0.2458_0.1.0.2459.tgz", File.ReadAllBytes(Path.Combine(Patchs, "archive.tgz")));
+            Directory.Delete(Patchs, true);
+            Installation.DemarrerServeur();
+        }
+
+        /// <summary>
+        /// GestionAAPPMA.exe se patche ; le patch de HtmlAgilityPack.dll ne part pas du fichier installé (MD5 différent).
         /// </summary>
         [Fact]
         public void MiseAJour_PatcheSelonLesMd5_NettoieEtRelanceGestion()
         {
             using (InstallationStarter Installation = new InstallationStarter())
             {
-                string Patchs = DossierTemporaireNeuf();
                 byte[] Ancien = File.ReadAllBytes(Installation.Fichier("GestionAAPPMA.exe"));
                 byte[] Nouveau = Ancien.Concat(Encoding.ASCII.GetBytes("version 0.1.0.2459")).ToArray();
                 byte[] Agility = File.ReadAllBytes(Installation.Fichier("HtmlAgilityPack.dll"));
-                byte[] ZipLib = File.ReadAllBytes(Installation.Fichier("ICSharpCode.SharpZipLib.dll"));
-                foreach (var (Nom, Avant, Apres, Md5Avant, Md5Apres) in new[] {
+                PublierPatchs(Installation,
                     ("GestionAAPPMA.exe", Ancien, Nouveau, Md5(Ancien), Md5(Nouveau)),
-                    ("HtmlAgilityPack.dll", Agility.Skip(2).ToArray(), Agility.Skip(1).ToArray(), Md5(Agility.Skip(2).ToArray()), Md5(Agility.Skip(1).ToArray())),
-                    ("ICSharpCode.SharpZipLib.dll", ZipLib, ZipLib.Skip(1).ToArray(), Md5(ZipLib), Md5(ZipLib)) })
-                {
-                    File.WriteAllBytes(Path.Combine(Patchs, "avant"), Avant);
-                    File.WriteAllBytes(Path.Combine(Patchs, "apres"), Apres);
-                    using (Process Bsdiff = Process.Start(new ProcessStartInfo("bsdiff", "avant apres \"" + Nom + "!0.1.0.2458!0.1.0.2459!patch\"") { UseShellExecute = false, WorkingDirectory = Patchs }))
-                        Bsdiff.WaitForExit();
-                    File.WriteAllText(Path.Combine(Patchs, Nom + "!0.1.0.2458"), Md5Avant);
-                    File.WriteAllText(Path.Combine(Patchs, Nom + "!0.1.0.2459"), Md5Apres);
-                }
-                File.Delete(Path.Combine(Patchs, "avant"));
-                File.Delete(Path.Combine(Patchs, "apres"));
-                using (Process Tar = Process.Start(new ProcessStartInfo("tar", "czf archive.tgz --exclude archive.tgz .") { UseShellExecute = false, WorkingDirectory = Patchs }))
-                    Tar.WaitForExit();
-                Installation.Publier("maj/GestionAAPPMA.ver", Encoding.ASCII.GetBytes("0.1.0.2459\n"));
-                Installation.Publier("patchs/patch_0.1.0.2458_0.1.0.2459.tgz", File.ReadAllBytes(Path.Combine(Patchs, "archive.tgz")));
-                Directory.Delete(Patchs, true);
-                Installation.DemarrerServeur();
+                    ("HtmlAgilityPack.dll", Agility.Skip(2).ToArray(), Agility.Skip(1).ToArray(), Md5(Agility.Skip(2).ToArray()), Md5(Agility.Skip(1).ToArray())));
 
                 Installation.LancerStarter("verifmaj");
 
@@ -240,13 +245,32 @@ namespace GestionAAPPMA.Tests
                 Assert.Equal(Ancien, File.ReadAllBytes(Installation.Fichier("Backups", "GestionAAPPMA.exe")));
                 Assert.Equal(Agility, File.ReadAllBytes(Installation.Fichier("HtmlAgilityPack.dll")));
                 Assert.False(File.Exists(Installation.Fichier("Backups", "HtmlAgilityPack.dll")));
-                Assert.Equal(ZipLib, File.ReadAllBytes(Installation.Fichier("ICSharpCode.SharpZipLib.dll")));
                 Assert.Contains("Les hachages MD5 ne correspondent pas.", Installation.Journal);
-                Assert.Contains("NOK", Installation.Journal);
                 Assert.Empty(Directory.GetFiles(Installation.Fichier("Patchs")));
                 Assert.False(File.Exists(Installation.Fichier("maj-GestionAAPPMA.tgz")));
                 Assert.Single(Directory.GetFiles(Installation.Fichier("Logs"), "*.frm.log"));
                 Assert.True(File.Exists(Path.Combine(Installation.Temporaire, "GestionAAPPMA", "Derniere.maj")));
+            }
+        }
+
+        /// <summary>
+        /// Le patch de ICSharpCode.SharpZipLib.dll annonce un MD5 faux pour son résultat : la copie de sauvegarde est
+        /// remise en place et l'erreur est proposée ; Annuler lance la version installée.
+        /// </summary>
+        [Fact]
+        public void MiseAJour_ResultatDuPatchFaux_RemetLOriginalEtAnnulerLanceLaVersionInstallee()
+        {
+            using (InstallationStarter Installation = new InstallationStarter())
+            {
+                byte[] ZipLib = File.ReadAllBytes(Installation.Fichier("ICSharpCode.SharpZipLib.dll"));
+                PublierPatchs(Installation, ("ICSharpCode.SharpZipLib.dll", ZipLib, ZipLib.Skip(1).ToArray(), Md5(ZipLib), Md5(ZipLib)));
+
+                Installation.LancerStarter("verifmaj", new Dictionary<string, string> { { "Erreur pendant la mise", "Escape" } });
+
+                Assert.True(Installation.GestionLancee());
+                Assert.Equal(ZipLib, File.ReadAllBytes(Installation.Fichier("ICSharpCode.SharpZipLib.dll")));
+                Assert.Contains("NOK", Installation.Journal);
+                Assert.Contains("L'empreinte MD5 de ICSharpCode.SharpZipLib.dll ne correspond pas après le patch.", Installation.Journal);
             }
         }
 
