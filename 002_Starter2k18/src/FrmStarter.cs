@@ -782,7 +782,7 @@ namespace Starter2k18
                         Erreur("Aucune installation de la mise à jour " + stringVersionEnLigne + " n'a été trouvée sur le serveur.");
                         return;
                     }
-                    string fN = (Path.GetTempFileName() + ".exe");
+                    string fN = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exe");
                     WebClient _wl = new WebClient();
                     lDebugFrm.Add("wc.DownloadFile _lst_Versions " + _lst_Versions[_lst_Versions.Count - 1] + " * " + fN);
                     _wl.DownloadFile(_lst_Versions[_lst_Versions.Count - 1], fN);
