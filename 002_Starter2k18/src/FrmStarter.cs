@@ -886,7 +886,7 @@ namespace Starter2k18
             lDebugFrm.Add(Application.StartupPath + "\\" + ApplicationExe);
             if (File.Exists(Application.StartupPath + "\\" + ApplicationExe) == true)
             {
-                Process.Start(Application.StartupPath + "\\" + ApplicationExe, @"--start");
+                Process.Start(Path.Combine(Application.StartupPath, ApplicationExe), @"--start");
             }
             Close();
         }

@@ -126,7 +126,9 @@ namespace GestionAAPPMA.Tests
                     try
                     {
                         string Commande = File.ReadAllText("/proc/" + n + "/cmdline").Replace('\0', ' ');
-                        return Commande.Contains(Dossier) && Commande.Contains("GestionAAPPMA.exe") && Commande.Contains("--start");
+                        // Chemin complet de l'exécutable : avec un « \ » en plus des « / », Mono prend le dossier parent
+                        // pour celui de l'application et GestionAAPPMA n'y trouve plus HtmlAgilityPack.dll
+                        return Commande.Contains(Fichier("GestionAAPPMA.exe")) && Commande.Contains("--start");
                     }
                     catch (IOException)
                     {
