@@ -268,7 +268,7 @@ namespace Starter2k18
             //Variables 
             String FolderNameDest = string.Empty;
             String[] lstArrayFichiersDiff;
-            string[] resultLatin;
+            string[] partiesNomPatch;
             string fichierOriginal = string.Empty;
             string fichierMisAJour = string.Empty;
             string fichierDiff = string.Empty;
@@ -280,21 +280,21 @@ namespace Starter2k18
             bool bPatchsAppliques = true;
 
             //Enumère les fichiers du dossier Patchs
-            foreach (string _fichierTempo in Directory.GetFiles(dossierPatchs, "*!patch", SearchOption.TopDirectoryOnly))
+            foreach (string _fichierPatch in Directory.GetFiles(dossierPatchs, "*!patch", SearchOption.TopDirectoryOnly))
             {
                 lstArrayFichiersDiff = new[] { "!" };
-                resultLatin = _fichierTempo.Split(lstArrayFichiersDiff, StringSplitOptions.RemoveEmptyEntries);
-                resultLatin[0] = Path.GetFileName(resultLatin[0]);
+                partiesNomPatch = _fichierPatch.Split(lstArrayFichiersDiff, StringSplitOptions.RemoveEmptyEntries);
+                partiesNomPatch[0] = Path.GetFileName(partiesNomPatch[0]);
 
-                if (resultLatin[0].Contains("Starter2k18") == false)
+                if (partiesNomPatch[0].Contains("Starter2k18") == false)
                 {
 
                     FolderNameDest = Application.StartupPath + @"\";
 
-                    fichierOriginal = FolderNameDest + resultLatin[0];
-                    fichierMisAJour = FolderNameDest + @"Patchs\" + resultLatin[0];
-                    fichierDiff = _fichierTempo;
-                    fichierMD5 = Path.GetDirectoryName(_fichierTempo) + @"\" + resultLatin[0] + "!" + resultLatin[1];
+                    fichierOriginal = FolderNameDest + partiesNomPatch[0];
+                    fichierMisAJour = FolderNameDest + @"Patchs\" + partiesNomPatch[0];
+                    fichierDiff = _fichierPatch;
+                    fichierMD5 = Path.GetDirectoryName(_fichierPatch) + @"\" + partiesNomPatch[0] + "!" + partiesNomPatch[1];
                     try
                     {
                         _sSommeMD5Patch = File.ReadAllText(fichierMD5);
@@ -321,7 +321,7 @@ namespace Starter2k18
                     else
                     {
                         lDebugFrm.Add("Les hachages MD5 correspondent.");
-                        fBackup = (FolderNameDest + @"Backups\" + resultLatin[0]);
+                        fBackup = (FolderNameDest + @"Backups\" + partiesNomPatch[0]);
                         lDebugFrm.Add("fBackup:".PadRight(12) + fBackup);
 
                         //On commence par faire une copie du fichier original dans Backups
@@ -338,7 +338,7 @@ namespace Starter2k18
                                 fichierMaJ);
 
                             //Recupèrer la source MD5 de _sFichierMD5
-                            fichierMD5 = Path.GetDirectoryName(_fichierTempo) + @"\" + resultLatin[0] + "!" + resultLatin[2];
+                            fichierMD5 = Path.GetDirectoryName(_fichierPatch) + @"\" + partiesNomPatch[0] + "!" + partiesNomPatch[2];
                             _sSommeMD5Patch = File.ReadAllText(fichierMD5);
                             _sSommeMD5Destination = GetMD5HashFromFile(fichierMisAJour);
 
@@ -363,7 +363,7 @@ namespace Starter2k18
                                 File.Delete(fichierOriginal);
                                 File.Move(fBackup, fichierOriginal);
                                 //Le fichier patché n'a pas l'empreinte attendue : l'original est remis, la mise à jour a échoué
-                                stringErreur = "L'empreinte MD5 de " + resultLatin[0] + " ne correspond pas après le patch.";
+                                stringErreur = "L'empreinte MD5 de " + partiesNomPatch[0] + " ne correspond pas après le patch.";
                                 bPatchsAppliques = false;
                             }
                         }
@@ -749,7 +749,7 @@ namespace Starter2k18
                     WebClient _wc = new WebClient();
 
                     _wc.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
-                    string s = _wc.DownloadString(stringUrlComplete);
+                    string pageSetup = _wc.DownloadString(stringUrlComplete);
                     _wc.Dispose();
 
                     Match m;
@@ -758,7 +758,7 @@ namespace Starter2k18
 
                     try
                     {
-                        m = Regex.Match(s, hrefPattern,
+                        m = Regex.Match(pageSetup, hrefPattern,
                             RegexOptions.IgnoreCase | RegexOptions.Compiled,
                             TimeSpan.FromSeconds(1));
                         while (m.Success)
@@ -782,15 +782,15 @@ namespace Starter2k18
                         Erreur("Aucune installation de la mise à jour " + stringVersionEnLigne + " n'a été trouvée sur le serveur.");
                         return;
                     }
-                    string fN = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exe");
-                    WebClient _wl = new WebClient();
-                    lDebugFrm.Add("wc.DownloadFile _lst_Versions " + _lst_Versions[_lst_Versions.Count - 1] + " * " + fN);
-                    _wl.DownloadFile(_lst_Versions[_lst_Versions.Count - 1], fN);
-                    _wl.Dispose();
+                    string fichierInstallateur = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exe");
+                    WebClient _wcInstallateur = new WebClient();
+                    lDebugFrm.Add("wc.DownloadFile _lst_Versions " + _lst_Versions[_lst_Versions.Count - 1] + " * " + fichierInstallateur);
+                    _wcInstallateur.DownloadFile(_lst_Versions[_lst_Versions.Count - 1], fichierInstallateur);
+                    _wcInstallateur.Dispose();
 
                     TopMost = false;
                     System.Windows.Forms.MessageBox.Show("Pour continuer, il est nécessaire d'installer la mise à jour " + stringVersionEnLigne, "Installation de la mise à jour", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Process.Start(fN);
+                    Process.Start(fichierInstallateur);
                     Close();
                 }
                 catch (Exception excSetup)

@@ -314,7 +314,7 @@ namespace Starter2k18
                         {
                             Directory.CreateDirectory(Path.Combine(ApplicationDossier, "Logs"));
                         }
-                        catch (Exception _) { MessageBox.Show("Erreur fatale : impossible de créer le dossier \"Logs\":" + Environment.NewLine + _.Message.ToString()); }
+                        catch (Exception exc) { MessageBox.Show("Erreur fatale : impossible de créer le dossier \"Logs\":" + Environment.NewLine + exc.Message.ToString()); }
                     }
 
                     // Must come before DossierTemporaire and CreerRaccourci, which both use
@@ -330,7 +330,7 @@ namespace Starter2k18
                         {
                             Directory.CreateDirectory(DossierTemporaire);
                         }
-                        catch (Exception _) { lDebug.Add("DossierTemporaire edcd " + _.Message.ToString()); }
+                        catch (Exception exc) { lDebug.Add("DossierTemporaire edcd " + exc.Message.ToString()); }
                     }
 
                     // The absence of Config.xml is taken as a first run.

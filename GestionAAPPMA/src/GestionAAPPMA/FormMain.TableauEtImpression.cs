@@ -253,7 +253,7 @@ namespace GestionAAPPMA
         }
 
         // ********* Les méthodes pour l'impression des pages *********
-        void PopulateInstalledPrintersCombo()
+        void RetrouverImprimantesInstallees()
         {
             // Builds one string with each installed printer name followed by the "Հ" separator, so
             // there is a separator after the last name too. The result is empty when no printer is
@@ -379,17 +379,17 @@ namespace GestionAAPPMA
             FausseFenetre.BringToFront();
             using (Graphics G = Graphics.FromImage(bmp))
             {
-                for (int LogicalProductTop = 0; LogicalProductTop < ctl.Height; LogicalProductTop += PartialImageHeight)
+                for (int OffsetTop = 0; OffsetTop < ctl.Height; OffsetTop += PartialImageHeight)
                 {
                     // The outer loop moves the control up one tile height per row, and the inner
                     // loop moves it left one tile width per column.
-                    ctl.Top = -LogicalProductTop;
-                    for (int LogicalProductLeft = 0; LogicalProductLeft < ctl.Width; LogicalProductLeft += PartialImageWidth)
+                    ctl.Top = -OffsetTop;
+                    for (int OffsetLeft = 0; OffsetLeft < ctl.Width; OffsetLeft += PartialImageWidth)
                     {
-                        ctl.Left = -LogicalProductLeft;
+                        ctl.Left = -OffsetLeft;
                         FausseFenetre.DrawToBitmap(PartialBitmap, new Rectangle(0, 0, PartialImageWidth, PartialImageHeight));
                         // A tile that goes past the edge of bmp is clipped by Graphics.
-                        G.DrawImage(PartialBitmap, LogicalProductLeft, LogicalProductTop);
+                        G.DrawImage(PartialBitmap, OffsetLeft, OffsetTop);
                     }
                 }
             }
@@ -404,7 +404,7 @@ namespace GestionAAPPMA
 
         private void Lbl_Fenetre_Imprimer_Click(object sender, EventArgs e)
         {
-            string PdfTempFileName = string.Empty;
+            string PngTempFileName = string.Empty;
             FrmApercuImprimer frmFaussePanelEcranVersion = new FrmApercuImprimer
             {
                 Left = Left + Pnl_Accueil.Left,
@@ -431,25 +431,25 @@ namespace GestionAAPPMA
             {
                 if (PanneauTrouve.Visible == true)
                 {
-                    PdfTempFileName = EnregistrerCaptureEcran(PanneauTrouve);
+                    PngTempFileName = EnregistrerCaptureEcran(PanneauTrouve);
                     break;
                 }
             }
 
             // Retrouver les imprimantes installées
-            this.PopulateInstalledPrintersCombo();
+            this.RetrouverImprimantesInstallees();
 
             // imprimer l'image enregistrée
-            FrmImprimer Fisher = new FrmImprimer(s_ListeImprimantes, PdfTempFileName)
+            FrmImprimer frmImprimer = new FrmImprimer(s_ListeImprimantes, PngTempFileName)
             {
                 Left = Left + Pnl_Accueil.Left,
                 Top = Top + Pnl_Accueil.Top,
                 Width = Pnl_Accueil.Width,
                 Height = Pnl_Accueil.Height
             };
-            Fisher.ShowDialog();
-            Fisher.Dispose();
-            File.Delete(PdfTempFileName);
+            frmImprimer.ShowDialog();
+            frmImprimer.Dispose();
+            File.Delete(PngTempFileName);
             frmFaussePanelEcranVersion.Close();
             // remettre la page en place
             ChargerPage(PageEnCours, 0);
