@@ -151,7 +151,7 @@ namespace Starter2k18
             }
             catch (Exception exc)
             {
-                lDebugFrm.Add("ExtractTGZ // " + exc.Message.ToString());
+                lDebugFrm.Add("ExtractTGZ // " + exc.Message);
                 stringErreur = exc.Message;
                 return false;
             }
@@ -246,9 +246,8 @@ namespace Starter2k18
                 if (File.Exists(Path.Combine(
                     Application.StartupPath, @"Ressources\icone.ico")) == true)
                 {
-                    Bitmap bm_top = Bitmap.FromHicon(new Icon(Path.Combine(
+                    Pbox_Icone.Image = Bitmap.FromHicon(new Icon(Path.Combine(
                     Application.StartupPath, @"Ressources\icone.ico"), new Size(64, 64)).Handle);
-                    Pbox_Icone.Image = bm_top;
                 }
                 else
                 {
@@ -267,7 +266,6 @@ namespace Starter2k18
 
             //Variables 
             String FolderNameDest = string.Empty;
-            String[] lstArrayFichiersDiff;
             string[] partiesNomPatch;
             string fichierOriginal = string.Empty;
             string fichierMisAJour = string.Empty;
@@ -282,8 +280,7 @@ namespace Starter2k18
             //Enumère les fichiers du dossier Patchs
             foreach (string _fichierPatch in Directory.GetFiles(dossierPatchs, "*!patch", SearchOption.TopDirectoryOnly))
             {
-                lstArrayFichiersDiff = new[] { "!" };
-                partiesNomPatch = _fichierPatch.Split(lstArrayFichiersDiff, StringSplitOptions.RemoveEmptyEntries);
+                partiesNomPatch = _fichierPatch.Split(new[] { "!" }, StringSplitOptions.RemoveEmptyEntries);
                 partiesNomPatch[0] = Path.GetFileName(partiesNomPatch[0]);
 
                 if (partiesNomPatch[0].Contains("Starter2k18") == false)
@@ -303,7 +300,7 @@ namespace Starter2k18
                     catch (Exception exc)
                     {
                         //Fichier installé ou empreinte absent : le patch ne peut pas être appliqué
-                        lDebugFrm.Add("err " + exc.Message.ToString());
+                        lDebugFrm.Add("err " + exc.Message);
                         stringErreur = exc.Message;
                         bPatchsAppliques = false;
                         continue;
@@ -369,16 +366,16 @@ namespace Starter2k18
                         }
                         catch (FileNotFoundException exc)
                         {
-                            lDebugFrm.Add("err " + exc.Message.ToString());
-                            lDebugFrm.Add("tra " + exc.StackTrace.ToString());
+                            lDebugFrm.Add("err " + exc.Message);
+                            lDebugFrm.Add("tra " + exc.StackTrace);
                             stringErreur = exc.Message;
                             bPatchsAppliques = false;
                         }
                         catch (Exception exc)
                         {
                             //Mise à jour du fichier .diff annulé suite à une erreur.
-                            lDebugFrm.Add("err " + exc.Message.ToString());
-                            lDebugFrm.Add("tra " + exc.StackTrace.ToString());
+                            lDebugFrm.Add("err " + exc.Message);
+                            lDebugFrm.Add("tra " + exc.StackTrace);
                             stringErreur = exc.Message;
                             bPatchsAppliques = false;
                         }

@@ -171,15 +171,15 @@ namespace Starter2k18
             strException += "\r\n[ProductVersion] = " + Application.ProductVersion;
             strException += "\r\n[StartupPath] = " + Application.StartupPath;
             string os_arch = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
-            if (os_arch != null) strException += "\r\n[OSArch] = " + os_arch.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+            if (os_arch != null) strException += "\r\n[OSArch] = " + os_arch;
             strException += "\r\n[OSVersion] = " + Environment.OSVersion.Version;
             strException += "\r\n[ProcessorCount] = " + Environment.ProcessorCount.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
             strException += "\r\n[TickCount] = " + Environment.TickCount;
             strException += "\r\n[WorkingSet] = " + Environment.WorkingSet.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
             strException += "\r\n[UserDomainName] = " + Environment.UserDomainName;
             strException += "\r\n[UserInteractive] = " + Environment.UserInteractive.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-            strException += "\r\n[UserName] = " + Environment.UserName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-            strException += "\r\n[MachineName] = " + Environment.MachineName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+            strException += "\r\n[UserName] = " + Environment.UserName;
+            strException += "\r\n[MachineName] = " + Environment.MachineName;
             EnregistrerBogue(strException);
             Application.Exit();
         }
@@ -218,15 +218,15 @@ namespace Starter2k18
                 strException += "\r\n[ProductVersion] = " + Application.ProductVersion;
                 strException += "\r\n[StartupPath] = " + Application.StartupPath;
                 string os_arch = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
-                if (os_arch != null) strException += "\r\n[OSArch] = " + os_arch.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+                if (os_arch != null) strException += "\r\n[OSArch] = " + os_arch;
                 strException += "\r\n[OSVersion] = " + Environment.OSVersion.Version;
                 strException += "\r\n[ProcessorCount] = " + Environment.ProcessorCount.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
                 strException += "\r\n[TickCount] = " + Environment.TickCount;
                 strException += "\r\n[WorkingSet] = " + Environment.WorkingSet.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
                 strException += "\r\n[UserDomainName] = " + Environment.UserDomainName;
                 strException += "\r\n[UserInteractive] = " + Environment.UserInteractive.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-                strException += "\r\n[UserName] = " + Environment.UserName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-                strException += "\r\n[MachineName] = " + Environment.MachineName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+                strException += "\r\n[UserName] = " + Environment.UserName;
+                strException += "\r\n[MachineName] = " + Environment.MachineName;
                 EnregistrerBogue(strException);
                 Application.Exit();
             }
@@ -314,7 +314,7 @@ namespace Starter2k18
                         {
                             Directory.CreateDirectory(Path.Combine(ApplicationDossier, "Logs"));
                         }
-                        catch (Exception exc) { MessageBox.Show("Erreur fatale : impossible de créer le dossier \"Logs\":" + Environment.NewLine + exc.Message.ToString()); }
+                        catch (Exception exc) { MessageBox.Show("Erreur fatale : impossible de créer le dossier \"Logs\":" + Environment.NewLine + exc.Message); }
                     }
 
                     // Must come before DossierTemporaire and CreerRaccourci, which both use
@@ -330,7 +330,7 @@ namespace Starter2k18
                         {
                             Directory.CreateDirectory(DossierTemporaire);
                         }
-                        catch (Exception exc) { lDebug.Add("DossierTemporaire edcd " + exc.Message.ToString()); }
+                        catch (Exception exc) { lDebug.Add("DossierTemporaire edcd " + exc.Message); }
                     }
 
                     // The absence of Config.xml is taken as a first run.

@@ -257,7 +257,7 @@ namespace GestionAAPPMA
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message.ToString());
+                Console.WriteLine(ex.Message);
                 PageStats = "-2";
             }
 
@@ -299,7 +299,7 @@ namespace GestionAAPPMA
             CultureInfo Culture = CultureInfo.CreateSpecificCulture("fr-FR");
             int Total2018 = 0, Total2019 = 0;
             double TotalE2018 = 0.0, TotalE2019 = 0.0;
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < Produits.Length; i++)
             {
                 int Ventes2018 = 0, Ventes2019 = 0;
                 double E2018 = 0.0, E2019 = 0.0;

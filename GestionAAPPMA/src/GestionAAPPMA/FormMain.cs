@@ -442,7 +442,7 @@ namespace GestionAAPPMA
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                 }
                 
                 Close();
@@ -708,7 +708,7 @@ namespace GestionAAPPMA
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message.ToString());
+                Console.WriteLine(ex.Message);
                 return "-2";
             }
         }

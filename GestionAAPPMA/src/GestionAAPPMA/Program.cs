@@ -111,15 +111,15 @@ namespace GestionAAPPMA
             // The variable can be absent, in which case the OSArch entry is simply left out.
             string sOSArch = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             if (sOSArch != null)
-                sDetails = sDetails + "\r\n[OSArch] = " + sOSArch.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+                sDetails = sDetails + "\r\n[OSArch] = " + sOSArch;
             sDetails = sDetails + "\r\n[OSVersion] = " + Environment.OSVersion.Version;
             sDetails = sDetails + "\r\n[ProcessorCount] = " + Environment.ProcessorCount.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
             sDetails = sDetails + "\r\n[TickCount] = " + Environment.TickCount;
             sDetails = sDetails + "\r\n[WorkingSet] = " + Environment.WorkingSet.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
             sDetails = sDetails + "\r\n[UserDomainName] = " + Environment.UserDomainName;
             sDetails = sDetails + "\r\n[UserInteractive] = " + Environment.UserInteractive.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-            sDetails = sDetails + "\r\n[UserName] = " + Environment.UserName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-            sDetails = sDetails + "\r\n[MachineName] = " + Environment.MachineName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+            sDetails = sDetails + "\r\n[UserName] = " + Environment.UserName;
+            sDetails = sDetails + "\r\n[MachineName] = " + Environment.MachineName;
 
             // The report is written and opened before the exit, so a failure while writing it
             // propagates out of this handler and the process is not closed by the call below.
@@ -166,15 +166,15 @@ namespace GestionAAPPMA
                 sDetails = sDetails + "\r\n[StartupPath] = " + Application.StartupPath;
                 string sOSArch = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
                 if (sOSArch != null)
-                    sDetails = sDetails + "\r\n[OSArch] = " + sOSArch.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+                    sDetails = sDetails + "\r\n[OSArch] = " + sOSArch;
                 sDetails = sDetails + "\r\n[OSVersion] = " + Environment.OSVersion.Version;
                 sDetails = sDetails + "\r\n[ProcessorCount] = " + Environment.ProcessorCount.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
                 sDetails = sDetails + "\r\n[TickCount] = " + Environment.TickCount;
                 sDetails = sDetails + "\r\n[WorkingSet] = " + Environment.WorkingSet.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
                 sDetails = sDetails + "\r\n[UserDomainName] = " + Environment.UserDomainName;
                 sDetails = sDetails + "\r\n[UserInteractive] = " + Environment.UserInteractive.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-                sDetails = sDetails + "\r\n[UserName] = " + Environment.UserName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
-                sDetails = sDetails + "\r\n[MachineName] = " + Environment.MachineName.ToString(CultureInfo.CreateSpecificCulture("fr-FR"));
+                sDetails = sDetails + "\r\n[UserName] = " + Environment.UserName;
+                sDetails = sDetails + "\r\n[MachineName] = " + Environment.MachineName;
 
                 EnregistrerBogue(sDetails);
                 System.Environment.Exit(999);
